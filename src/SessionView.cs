@@ -409,7 +409,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
         /// This method provides the SessionInfo object which stores starttime, duration, mode and other information
         /// about individual sleep cycles. The key is timeStamp of the start of the session.
         /// </summary>
-        public IDictionary<DateTime, SessionInfo> GetSessionInfoByDate()
+        public SortedList<DateTime, SessionInfo> GetSessionInfoByDate()
         {
             // Returns the live date-keyed index. Changes made through it are not mirrored into the
             // ID-keyed index.

@@ -1,0 +1,30 @@
+using System;
+
+namespace Encore.Utilities
+{
+    public static class Checksum
+    {
+        /// <summary>
+        /// The CRC-32 of the three phoned-in figures, taken over their little-endian bytes.
+        /// </summary>
+        public static uint GetChecksum(double totalTherapyHours, double totalBlowerHours, int totalSessions4Hours)
+        {
+            byte[] data = new byte[20];
+            BitConverter.TryWriteBytes(new Span<byte>(data, 0, 8), totalTherapyHours);
+            BitConverter.TryWriteBytes(new Span<byte>(data, 8, 8), totalBlowerHours);
+            BitConverter.TryWriteBytes(new Span<byte>(data, 16, 4), totalSessions4Hours);
+
+            uint crc = 0xFFFFFFFF;
+            foreach (byte b in data)
+            {
+                crc ^= b;
+                for (int bit = 0; bit < 8; bit++)
+                {
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
+                }
+            }
+
+            return ~crc;
+        }
+    }
+}
