@@ -670,10 +670,10 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                             // This means that we have some data to report on.
                             // We have to now remove all additional samples, based on DUration and shift them.
                             List<int> shiftedData;
-                            // The sample index is the millisecond offset from the old session
-                            // start divided by the period. Example: an offset of 90 s with a 1000
+                            // The sample index is the millisecond offset from the block's first
+                            // sample divided by the period. Example: an offset of 90 s with a 1000
                             // ms period starts at sample 90.
-                            PrunePeriodicDataForExcludeDayFromLeft(oldSessionStart, startDateTime, startDate, rtpData.Period, rtpData.PeriodicData, out shiftedData);
+                            PrunePeriodicDataForExcludeDayFromLeft(oldSessionStart + rtpData.RelativeTime, startDateTime, startDate, rtpData.Period, rtpData.PeriodicData, out shiftedData);
                             // Convert into an RTPD to return.
                             RelativeTimePeriodicData newRtpData = new RelativeTimePeriodicData(startDateTime - newSessionStartTime, rtpData.Period, shiftedData);
                             tempDataToReturn.Add(newRtpData);
@@ -693,7 +693,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                 {
                     // That means that the tail end of the periodic data is still to be processed.
                     List<int> shiftedData;
-                    PrunePeriodicDataForExcludeDayFromRight(oldSessionStart, startDateTime, rtpData.Period, rtpData.PeriodicData, out shiftedData);
+                    PrunePeriodicDataForExcludeDayFromRight(oldSessionStart + rtpData.RelativeTime, startDateTime, rtpData.Period, rtpData.PeriodicData, out shiftedData);
                     // Convert into an RTPD to return.
                     RelativeTimePeriodicData newRtpData = new RelativeTimePeriodicData(startDateTime - newSessionStartTime, rtpData.Period, shiftedData);
                     tempDataToReturn.Add(newRtpData);
