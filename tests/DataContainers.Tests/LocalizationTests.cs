@@ -15,5 +15,13 @@ namespace DataContainers.Tests
             Assert.Equal("Average AHI", new SummaryStatistic<float>(StatisticType.AverageAHI).StatisticDescription);
             Assert.Equal("Compliance Summary", new ReportTemplate { TemplateName = "ReportElement_ComplianceSummary" }.TemplateName);
         }
+
+        [Fact]
+        public void TextWithoutAResourceFallsBackToTheName()
+        {
+            Assert.Equal("Device", new DeviceData().TypeDescription);
+            Assert.Equal("Text", TypeDescriptor.GetConverter(typeof(CustomQuestionType)).ConvertToString(CustomQuestionType.Text));
+            Assert.Equal("My template", new ReportTemplate { TemplateName = "My template" }.TemplateName);
+        }
     }
 }
