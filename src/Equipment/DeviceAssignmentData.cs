@@ -86,12 +86,10 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers.Equipment
 
         public bool Equals(DeviceAssignmentData other)
         {
-            bool c = true;
+            // A null other is never equal; any other instance is compared field by field.
+            bool c = other != null;
 
-            // base.Equals here is object reference equality, so for two distinct instances the
-            // block is skipped and c stays true. The field checks only run when other is this same
-            // reference. A null other makes base.Equals false and the method returns true.
-            if (base.Equals(other))
+            if (c)
             {
                 if (!this.CompanyID.Equals(other.CompanyID))
                 {
