@@ -1,4 +1,5 @@
 using System;
+using System.Buffers.Binary;
 
 namespace Encore.Utilities
 {
@@ -10,9 +11,9 @@ namespace Encore.Utilities
         public static uint GetChecksum(double totalTherapyHours, double totalBlowerHours, int totalSessions4Hours)
         {
             byte[] data = new byte[20];
-            BitConverter.TryWriteBytes(new Span<byte>(data, 0, 8), totalTherapyHours);
-            BitConverter.TryWriteBytes(new Span<byte>(data, 8, 8), totalBlowerHours);
-            BitConverter.TryWriteBytes(new Span<byte>(data, 16, 4), totalSessions4Hours);
+            BinaryPrimitives.WriteDoubleLittleEndian(data.AsSpan(0, 8), totalTherapyHours);
+            BinaryPrimitives.WriteDoubleLittleEndian(data.AsSpan(8, 8), totalBlowerHours);
+            BinaryPrimitives.WriteInt32LittleEndian(data.AsSpan(16, 4), totalSessions4Hours);
 
             uint crc = 0xFFFFFFFF;
             foreach (byte b in data)
