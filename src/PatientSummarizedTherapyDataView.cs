@@ -1085,8 +1085,12 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
         /// <returns></returns>
         private float DetermineConnectTimeLost(SummarizedSession s, DateTime sessionStart, SortedList<DateTime, SessionDaySegment> excludedSessionDaySegments)
         {
-            // Connect time events are type A*.
-            List<RelativeTimeData> hours = s.SessionEvents[SessionEvents.MaskConnectTime];
+            // Connect time events are type A*. A session without them loses no connect time.
+            List<RelativeTimeData> hours;
+            if (s.SessionEvents.TryGetValue(SessionEvents.MaskConnectTime, out hours) == false)
+            {
+                return 0.0f;
+            }
 
             float totalSeconds = 0.0f;
 

@@ -146,13 +146,16 @@ namespace DataContainers.Tests
         }
 
         [Fact]
-        public void ASessionCrossingAnInactiveDayWithoutMaskConnectEventsFailsTheLoad()
+        public void ASessionCrossingAnInactiveDayWithoutMaskConnectEventsIsTrimmedWithNoConnectTimeLost()
         {
             var session = Session(Day1.AddHours(22), 4);
             session.SessionEvents.Remove(SessionEvents.MaskConnectTime);
-            var pstd = Pstd(new[] { session }, Day(Day1, TherapyModes.CPAP, session), Day(Day2, TherapyModes.CPAP, session));
+            session.SessionStatistics[Statistics.MaskLeakMean] = 20;
 
-            Assert.False(new PatientSummarizedTherapyDataView(7, new List<DateTime> { Day1 }).LoadView(pstd));
+            var view = Load(Pstd(new[] { session }, Day(Day1, TherapyModes.CPAP, session), Day(Day2, TherapyModes.CPAP, session)), Day1);
+
+            Assert.Equal(Day2, Assert.Single(view.Session.GetSessionInfoByDate()).Value.StartTime);
+            Assert.Equal(20, session.SessionStatistics[Statistics.MaskLeakMean]);
         }
     }
 }
