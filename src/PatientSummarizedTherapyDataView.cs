@@ -967,7 +967,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                             else if (kvp.Key == HistogramCounterAtMeasuredValue.LeakatPressure)
                             {
                                 // The following condition is only valid for the LeakAtPressure data.
-                                histCounter.CpapCounterAtPressure = ((float)cpapPressureDurationList[(int)histCounter.Pressure].TotalSeconds);
+                                histCounter.CpapCounterAtPressure = ((float)(uint)(cpapPressureDurationList[(int)histCounter.Pressure].TotalSeconds));
                             }
                         }
                     }
