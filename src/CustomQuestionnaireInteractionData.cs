@@ -93,8 +93,9 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
         {
             // ID is not compared, so two questions with different IDs but the same questionnaire,
             // number, text, type, required flag and response are equal. Strings are compared by
-            // value with ordinal, case-sensitive equality.
-            if ((this._questionnaireId == other.QuestionnaireID)
+            // value with ordinal, case-sensitive equality. A null other is never equal.
+            if ((other != null)
+               && (this._questionnaireId == other.QuestionnaireID)
                && (this._number == other.Number)
                && (this._text == other.Text)
                && (this._type == other.Type)

@@ -17,8 +17,8 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             get
             {
                 // The stored name is used as a resource key for the localized name; when no
-                // resource matches, the raw name is shown instead.
-                return Properties.Resources.ResourceManager.GetString(_templateName) ?? _templateName;
+                // resource matches, or no name is stored, the raw name is shown instead.
+                return (_templateName == null) ? null : (Properties.Resources.ResourceManager.GetString(_templateName) ?? _templateName);
             }
             set 
             {

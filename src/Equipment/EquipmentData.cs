@@ -5,7 +5,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers.Equipment
 {
     /// <summary>
     /// Equality compares only ID, Description and Type. Deleted, ExternalId, EquipmentGuid and
-    /// SortOrder are ignored, and a null argument throws because other is dereferenced.
+    /// SortOrder are ignored, and a null argument is never equal.
     /// </summary>
     public class EquipmentData : IEquatable<EquipmentData>
      {
@@ -45,7 +45,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers.Equipment
         public int SortOrder { get; set; }
         public bool Equals(EquipmentData other)
         {
-            return (ID == other.ID) && (Description == other.Description) && (Type == other.Type);
+            return (other != null) && (ID == other.ID) && (Description == other.Description) && (Type == other.Type);
         }
      }
  }
