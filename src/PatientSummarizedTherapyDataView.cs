@@ -506,8 +506,8 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
 
             List<DateTime> excludedSessionDays = new List<DateTime>();
 
-            SortedList<DateTime, SessionDaySegment> includedSessionDaySegments = new SortedList<DateTime, SessionDaySegment>();
-            SortedList<DateTime,  SessionDaySegment> excludedSessionDaySegments = new SortedList<DateTime, SessionDaySegment>();
+            SortedList<DateTime, SessionDaySegment> excludedSessionDaySegments = new SortedList<DateTime, SessionDaySegment>();
+            SortedList<DateTime,  SessionDaySegment> includedSessionDaySegments = new SortedList<DateTime, SessionDaySegment>();
         
             // Find the extent of the session while removing the days where info is Excluded in the above structures.
 
@@ -518,26 +518,26 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             // The segment loop is based on calendar dates. The sleep offset is not applied here.
             DateTime dayEnd = dayIterator + TimeSpan.FromDays(1);
 
-            bool allExcludedDays = true;
             bool allIncludedDays = true;
+            bool allExcludedDays = true;
             while (dayIterator <= sessionEndDate)
             {
                 // Each piece ends at the end of its day less one millisecond, or at the session
                 // end. Example: a 4 h session starting 22:00 gives 22:00 to 23:59:59.999, leaving
                 // 2:00:00.001. The next piece is then 00:00 to 02:00:00.001.
                 DateTime endTimeSegment = (timeIterator + remainingDuration) > dayEnd ? dayEnd - TimeSpan.FromMilliseconds(1) : timeIterator + remainingDuration;
-                // Pieces on ignored days go into includedSessionDaySegments and are the parts
-                // removed. Pieces on other days go into excludedSessionDaySegments and are the
-                // parts kept. The two flags follow this same inverted naming.
+                // Pieces on ignored days go into excludedSessionDaySegments and are the parts
+                // removed. Pieces on other days go into includedSessionDaySegments and are the
+                // parts kept.
                 if (ignoredDays.ContainsKey(dayIterator))
-                {
-                    includedSessionDaySegments.Add(dayIterator, new SessionDaySegment(timeIterator, endTimeSegment));
-                    allExcludedDays = false;
-                }
-                else
                 {
                     excludedSessionDaySegments.Add(dayIterator, new SessionDaySegment(timeIterator, endTimeSegment));
                     allIncludedDays = false;
+                }
+                else
+                {
+                    includedSessionDaySegments.Add(dayIterator, new SessionDaySegment(timeIterator, endTimeSegment));
+                    allExcludedDays = false;
                 }
 
                 remainingDuration -= endTimeSegment - timeIterator;
@@ -550,13 +550,13 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
 
             // The session lies entirely within ignored days.
             // Don't process further.
-            if (allIncludedDays == true)
+            if (allExcludedDays == true)
             {
                 return ExcludedDayType.skip;
             }
 
             // The session doesn't overlap any ignored days, nothing to adjust.
-            if (allExcludedDays == true)
+            if (allIncludedDays == true)
             {
                 return ExcludedDayType.proceed;
             }
@@ -564,7 +564,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             // The lost fraction is the connect time inside the ignored pieces divided by the
             // original duration. Duration is read before AdjustSessionInfoForExcludedDay shortens
             // it. Example: 7200 s lost from an 8 h session gives 7200 / 28800 = 0.25.
-            float connectTimeLostInSeconds = DetermineConnectTimeLost(s, sessionStartTime, includedSessionDaySegments);
+            float connectTimeLostInSeconds = DetermineConnectTimeLost(s, sessionStartTime, excludedSessionDaySegments);
             float connectTimeLostInOneDay = (float)s.Information.Duration.TotalSeconds;
             float connectTimeLostPercentage = ((float)connectTimeLostInSeconds) / connectTimeLostInOneDay;
 
@@ -572,9 +572,9 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             // Session info must be adjusted first. The calls after it read the new start from
             // s.Information.StartTime to rebase relative times, while sessionStartTime still holds
             // the old start.
-            AdjustSessionInfoForExcludedDay(s, excludedSessionDaySegments);
-            AdjustSessionMinMaxPressurePeriodicForExcludeDay(s, sessionStartTime, includedSessionDaySegments);
-            AdjustSessionEventsForExcludeDay(s, sessionStartTime, includedSessionDaySegments);
+            AdjustSessionInfoForExcludedDay(s, includedSessionDaySegments);
+            AdjustSessionMinMaxPressurePeriodicForExcludeDay(s, sessionStartTime, excludedSessionDaySegments);
+            AdjustSessionEventsForExcludeDay(s, sessionStartTime, excludedSessionDaySegments);
             // Statistics are recalculated from the already trimmed events, so events must be
             // adjusted first.
             AdjustSessionStatisticsForExcludeDay(s, connectTimeLostPercentage);
