@@ -69,8 +69,8 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
         private double viewTimeZoneOffset;
         private TimeSpan viewSleepStartOfDayOffset;
 
-        private SortedList<DateTime, DataModeSourceSpan> tModedSourceSpansLastOfDay = new SortedList<DateTime, DataModeSourceSpan>();
-        private SortedList<DateTime, DataModeSourceSpan> tModedSourceSpansAll = new SortedList<DateTime, DataModeSourceSpan>();
+        private SortedList<DateTime, DataModeSourceSpan> modeDataSourceSpansLastOfDay = new SortedList<DateTime, DataModeSourceSpan>();
+        private SortedList<DateTime, DataModeSourceSpan> modeDataSourceSpansAll = new SortedList<DateTime, DataModeSourceSpan>();
 
         /// <summary>
         /// This constructor only takes a list of days that are inactive, which should be ignored in any processing.
@@ -394,18 +394,18 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             DateTime endDateOfDay = startDateOfDay + TimeSpan.FromDays(1).Subtract(TimeSpan.FromMilliseconds(1.0));
 
             DataModeSourceSpan dataModeSourceSpan;
-            if (tModedSourceSpansLastOfDay.Count == 0)
+            if (modeDataSourceSpansLastOfDay.Count == 0)
             {
                 // A source of 0xff or an Unknown mode never starts a span.
                 if ((deviceDataSource != (DeviceDataSource)0xff) && (therapyMode != TherapyModes.Unknown))
                 {
-                    var datasourceSpanV1 = new DataModeSourceSpan(deviceDataSource, therapyMode, startDateOfDay, endDateOfDay, deviceModeVariant);
-                    tModedSourceSpansLastOfDay.Add(startDateOfDay, datasourceSpanV1);
+                    dataModeSourceSpan = new DataModeSourceSpan(deviceDataSource, therapyMode, startDateOfDay, endDateOfDay, deviceModeVariant);
+                    modeDataSourceSpansLastOfDay.Add(startDateOfDay, dataModeSourceSpan);
                 }
             }
             else
             {
-                var currentDataModeSourceSpan = tModedSourceSpansLastOfDay.Values[tModedSourceSpansLastOfDay.Count - 1];
+                var currentDataModeSourceSpan = modeDataSourceSpansLastOfDay.Values[modeDataSourceSpansLastOfDay.Count - 1];
                 // Any change of source, mode or variant starts a new span. If the new values are
                 // invalid, no span is added and the previous span is not extended either, so a gap
                 // remains.
@@ -416,7 +416,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                         dataModeSourceSpan = new DataModeSourceSpan(deviceDataSource, therapyMode, startDateOfDay, endDateOfDay, deviceModeVariant);
                         // SortedList.Add throws on a duplicate key. Two days with the same date
                         // would therefore fail the day and make the load return false.
-                        tModedSourceSpansLastOfDay.Add(startDateOfDay, dataModeSourceSpan);
+                        modeDataSourceSpansLastOfDay.Add(startDateOfDay, dataModeSourceSpan);
                     }
                 }
                 else
@@ -565,8 +565,8 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             // original duration. Duration is read before AdjustSessionInfoForExcludedDay shortens
             // it. Example: 7200 s lost from an 8 h session gives 7200 / 28800 = 0.25.
             float connectTimeLostInSeconds = DetermineConnectTimeLost(s, sessionStartTime, excludedSessionDaySegments);
-            float connectTimeLostInOneDay = (float)s.Information.Duration.TotalSeconds;
-            float connectTimeLostPercentage = ((float)connectTimeLostInSeconds) / connectTimeLostInOneDay;
+            float sessionDurationInSeconds = (float)s.Information.Duration.TotalSeconds;
+            float connectTimeLostPercentage = ((float)connectTimeLostInSeconds) / sessionDurationInSeconds;
 
 
             // Session info must be adjusted first. The calls after it read the new start from
@@ -775,7 +775,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                     TimeSpan remainingDuration = eventDatum.Duration;
                     // A zero duration marks a point event. It is kept only if its day is not one
                     // of the ignored days, and it is then rebased to the new start.
-                    bool oldStartWasInExcluded = (remainingDuration == TimeSpan.Zero);
+                    bool isTimeStampEvent = (remainingDuration == TimeSpan.Zero);
 
                     // Now find where we need to adjust.
                     DateTime startDate = startDateTime.Date;
@@ -783,7 +783,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                     DateTime dayEnd = startDate + TimeSpan.FromDays(1);
 
                     // Special case 1 - time stamp-ed event that is not in an excluded segment, so it is kept.
-                    if (oldStartWasInExcluded && !excludedSessionDaySegments.ContainsKey(startDate))
+                    if (isTimeStampEvent && !excludedSessionDaySegments.ContainsKey(startDate))
                     {
                         RelativeTimeData newTimeStamp = new RelativeTimeData(startDateTime - newSessionStartTime, TimeSpan.Zero, eventDatum.Value, eventDatum.LocationLogged);
                         tempEventData.Add(newTimeStamp);
@@ -1086,8 +1086,8 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
         private float DetermineConnectTimeLost(SummarizedSession s, DateTime sessionStart, SortedList<DateTime, SessionDaySegment> excludedSessionDaySegments)
         {
             // Connect time events are type A*. A session without them loses no connect time.
-            List<RelativeTimeData> hours;
-            if (s.SessionEvents.TryGetValue(SessionEvents.MaskConnectTime, out hours) == false)
+            List<RelativeTimeData> connectTimeEvents;
+            if (s.SessionEvents.TryGetValue(SessionEvents.MaskConnectTime, out connectTimeEvents) == false)
             {
                 return 0.0f;
             }
@@ -1099,7 +1099,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                 DateTime startTime = segment.startTime;
                 DateTime endTime = segment.endTime;
 
-                foreach (RelativeTimeData rtd in hours)
+                foreach (RelativeTimeData rtd in connectTimeEvents)
                 {
                     DateTime timeStart = sessionStart + rtd.RelativeTime;
                     DateTime timeEnd = timeStart + rtd.Duration;
@@ -1276,17 +1276,17 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             DateTime endTime = sessionInfo.StartTime + sessionInfo.Duration;
 
             DataModeSourceSpan dataModeSourceSpan;
-            if (tModedSourceSpansAll.Count == 0)
+            if (modeDataSourceSpansAll.Count == 0)
             {
                 if ((deviceDataSource != (DeviceDataSource)0xff) && (therapyMode != TherapyModes.Unknown))
                 {
                     dataModeSourceSpan = new DataModeSourceSpan(deviceDataSource, therapyMode, startTime, endTime);
-                    tModedSourceSpansAll.Add(startTime, dataModeSourceSpan);
+                    modeDataSourceSpansAll.Add(startTime, dataModeSourceSpan);
                 }
             }
             else
             {
-                var currentDataModeSourceSpan = tModedSourceSpansAll.Values[tModedSourceSpansAll.Count - 1];
+                var currentDataModeSourceSpan = modeDataSourceSpansAll.Values[modeDataSourceSpansAll.Count - 1];
                 if ((currentDataModeSourceSpan.DeviceDataSource != deviceDataSource) || (currentDataModeSourceSpan.TherapyMode != therapyMode))
                 {
                     if ((deviceDataSource != (DeviceDataSource)0xff) && (therapyMode != TherapyModes.Unknown))
@@ -1294,7 +1294,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                         dataModeSourceSpan = new DataModeSourceSpan(deviceDataSource, therapyMode, startTime, endTime);
                         // A session whose start equals an existing key makes Add throw, and the
                         // load then fails.
-                        tModedSourceSpansAll.Add(startTime, dataModeSourceSpan);
+                        modeDataSourceSpansAll.Add(startTime, dataModeSourceSpan);
                     }
                 }
                 else
@@ -1388,10 +1388,10 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             // than one span.
             if (type == V4.DataModeSourceSpanV4.DataModeSourceSpanTypes.LastOfDayOnly)
             {
-                return this.tModedSourceSpansLastOfDay.Count > 1;
+                return this.modeDataSourceSpansLastOfDay.Count > 1;
             }
 
-            return this.tModedSourceSpansAll.Count > 1;
+            return this.modeDataSourceSpansAll.Count > 1;
         }
 
         /// <summary>
@@ -1530,7 +1530,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
         {
             get
             {
-                return this.tModedSourceSpansLastOfDay;
+                return this.modeDataSourceSpansLastOfDay;
             }
         }
 
@@ -1541,7 +1541,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
         {
             get
             {
-                return this.tModedSourceSpansAll;
+                return this.modeDataSourceSpansAll;
             }
         }
 
