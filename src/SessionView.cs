@@ -747,17 +747,17 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             // Sessions with no CSR hypopneas are absent here at first and are added only if a
             // later hypopnea type has entries.
             this.GetSummarizedSessionEvent(SessionEvents.CsrHypopnea, out values);
-            IDictionary<DateTime, List<RelativeTimeData>> tempDic;
-            this.GetSummarizedSessionEvent(SessionEvents.ClearAirwayHypopnea, out tempDic);
+            IDictionary<DateTime, List<RelativeTimeData>> clearAirwayHypopneas;
+            this.GetSummarizedSessionEvent(SessionEvents.ClearAirwayHypopnea, out clearAirwayHypopneas);
             // The merge is passed by ref, but it only changes entries of the dictionary built
             // above, and that dictionary is a fresh SortedList.
-            this.MergeEventDictionaries(ref values, tempDic);
-            IDictionary<DateTime, List<RelativeTimeData>> tempDic2;
-            this.GetSummarizedSessionEvent(SessionEvents.ObstructedAirwayHypopnea, out tempDic2);
-            this.MergeEventDictionaries(ref values, tempDic2);
-            IDictionary<DateTime, List<RelativeTimeData>> tempDic3;
-            this.GetSummarizedSessionEvent(SessionEvents.LargeLeakHypopnea, out tempDic3);
-            this.MergeEventDictionaries(ref values, tempDic3);
+            this.MergeEventDictionaries(ref values, clearAirwayHypopneas);
+            IDictionary<DateTime, List<RelativeTimeData>> obstructedAirwayHypopneas;
+            this.GetSummarizedSessionEvent(SessionEvents.ObstructedAirwayHypopnea, out obstructedAirwayHypopneas);
+            this.MergeEventDictionaries(ref values, obstructedAirwayHypopneas);
+            IDictionary<DateTime, List<RelativeTimeData>> largeLeakHypopneas;
+            this.GetSummarizedSessionEvent(SessionEvents.LargeLeakHypopnea, out largeLeakHypopneas);
+            this.MergeEventDictionaries(ref values, largeLeakHypopneas);
             return values;
         }
         /// <summary>
