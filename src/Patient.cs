@@ -282,8 +282,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                     // both names are present.
                     Regex r = new Regex("[;,]");
 
-                    string replace = r.Replace(name, string.Empty);
-                    name = replace.Trim();
+                    name = r.Replace(name, string.Empty).Trim();
                 }
             }
             return name;

@@ -493,7 +493,6 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
         /// <returns></returns>
         private ExcludedDayType AdjustSessionForExcludedDays(SummarizedSession s)
         {
-            ExcludedDayType ret = ExcludedDayType.proceed;
             DateTime sessionStartTime = s.Information.StartTime;
             DateTime sessionStartDate = s.Information.StartTime.Date;
 
@@ -503,8 +502,6 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             DateTime sessionEndTime = s.Information.StartTime + s.Information.Duration;
             DateTime sessionEndDate = sessionEndTime.Date;
             TimeSpan sessionOriginalDuration = s.Information.Duration;
-
-            List<DateTime> excludedSessionDays = new List<DateTime>();
 
             SortedList<DateTime, SessionDaySegment> excludedSessionDaySegments = new SortedList<DateTime, SessionDaySegment>();
             SortedList<DateTime,  SessionDaySegment> includedSessionDaySegments = new SortedList<DateTime, SessionDaySegment>();
@@ -541,7 +538,6 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                 }
 
                 remainingDuration -= endTimeSegment - timeIterator;
-                excludedSessionDays.Add(dayIterator);
 
                 dayIterator = dayIterator + TimeSpan.FromDays(1);
                 timeIterator = dayIterator;
@@ -566,7 +562,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             // it. Example: 7200 s lost from an 8 h session gives 7200 / 28800 = 0.25.
             float connectTimeLostInSeconds = DetermineConnectTimeLost(s, sessionStartTime, excludedSessionDaySegments);
             float sessionDurationInSeconds = (float)s.Information.Duration.TotalSeconds;
-            float connectTimeLostPercentage = ((float)connectTimeLostInSeconds) / sessionDurationInSeconds;
+            float connectTimeLostPercentage = connectTimeLostInSeconds / sessionDurationInSeconds;
 
 
             // Session info must be adjusted first. The calls after it read the new start from
@@ -581,7 +577,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
             // Histograms are also rebuilt from the trimmed pressure events.
             AdjustSessionHistogramForExcludeDay(s, connectTimeLostPercentage);
 
-            return ret;
+            return ExcludedDayType.proceed;
         }
 
         /// <summary>
@@ -716,7 +712,6 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
         /// <returns></returns>
         private void PrunePeriodicDataForExcludeDayFromLeft(DateTime sessionStart, DateTime start, DateTime end, uint period, List<int> data, out List<int>prunedData)
         {
-            prunedData = new List<int>();
             TimeSpan startoffset = start - sessionStart;
             // The offsets are truncated to whole milliseconds, and the counts to whole samples.
             // GetRange throws if the range runs past the end of data.
@@ -737,7 +732,6 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
         /// </summary>
         private void PrunePeriodicDataForExcludeDayFromRight(DateTime sessionStart, DateTime start, uint period, List<int>data, out List<int> prunedData)
         {
-            prunedData = new List<int>();
             TimeSpan startoffset = start - sessionStart;
             uint millsecondStart = (uint)startoffset.TotalMilliseconds;
             int startSampleOffset = (int)(millsecondStart / period);
@@ -845,9 +839,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
 
             foreach (RelativeTimeData rtd in pressureEvents)
             {
-                float value = rtd.Value;
-
-                int pigeonNumber = (int)Math.Round((double)value, MidpointRounding.AwayFromZero);
+                int pigeonNumber = (int)Math.Round(rtd.Value, MidpointRounding.AwayFromZero);
 
                 // Fill in pigeon holes as needed. Will need to round up the number.
                 if (!pigeons.ContainsKey(pigeonNumber))
@@ -931,7 +923,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                             else if (kvp.Key == HistogramCounterAtMeasuredValue.LeakatPressure)
                             {
                                 // The following condition is only valid for the LeakAtPressure data.
-                                histCounter.IpapCounterAtPressure = ((float)(uint)(ipapPressureDurationList[(int)histCounter.Pressure].TotalSeconds));
+                                histCounter.IpapCounterAtPressure = (uint)ipapPressureDurationList[(int)histCounter.Pressure].TotalSeconds;
                             }
                         }
 
@@ -948,7 +940,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                             else if (kvp.Key == HistogramCounterAtMeasuredValue.LeakatPressure)
                             {
                                 // The following condition is only valid for the LeakAtPressure data.
-                                histCounter.EpapCounterAtPressure = ((float)(uint)(epapPressureDurationList[(int)histCounter.Pressure].TotalSeconds));
+                                histCounter.EpapCounterAtPressure = (uint)epapPressureDurationList[(int)histCounter.Pressure].TotalSeconds;
                             }
                         }
                     }
@@ -967,7 +959,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers
                             else if (kvp.Key == HistogramCounterAtMeasuredValue.LeakatPressure)
                             {
                                 // The following condition is only valid for the LeakAtPressure data.
-                                histCounter.CpapCounterAtPressure = ((float)(uint)(cpapPressureDurationList[(int)histCounter.Pressure].TotalSeconds));
+                                histCounter.CpapCounterAtPressure = (uint)cpapPressureDurationList[(int)histCounter.Pressure].TotalSeconds;
                             }
                         }
                     }

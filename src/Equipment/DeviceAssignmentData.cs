@@ -74,9 +74,7 @@ namespace Zentevik.Obtedex.ActiveReports.DataContainers.Equipment
         /// </summary>
         public int CompareTo(DeviceAssignmentData other)
         {
-            int c = other != null ? this.DeactivateDate.CompareTo(other.DeactivateDate) : 1;
-
-            return c;
+            return other != null ? this.DeactivateDate.CompareTo(other.DeactivateDate) : 1;
         }
 
         #endregion
